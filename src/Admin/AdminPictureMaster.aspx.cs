@@ -13,7 +13,6 @@ using AlravanMVP.View;
 using AlravanMVP.General;
 using MVPClassLib.General.Common;
 using MVPClassLib.Views;
-using AlravanMVP.Misc;
 
 
 public partial class Admin_AdminPictureMaster : System.Web.UI.Page, IEventsDetailsView, IButtonEvents
