@@ -65,8 +65,8 @@ public partial class Admin_AdminPictureMaster : System.Web.UI.Page, IEventsDetai
 
     protected void DeleteEventByID(object sender, ImageClickEventArgs e)
     {
-        ImageButton lbtn = (ImageButton)sender;
-        int EventID = Convert.ToInt32(lbtn.Attributes["EventID"]);
+        ImageButton imgbtn = (ImageButton)sender;
+        int EventID = Convert.ToInt32(imgbtn.Attributes["EventID"]);
         AdObjComm.DeleteEventByID(EventID);
         // Rebinding drops the deleted event from the grid; this relies on dtEvents reloading from
         // the database.
