@@ -76,12 +76,10 @@ public partial class Admin_AdminPictureMaster : System.Web.UI.Page, IEventsDetai
     #region buttonEvents
     public bool AddButtonClicked()
     {
-        bool retValue = false;
         // EventID 0 is passed when starting a new event. Response.Redirect ends the response by
-        // default, so the lines after it never run.
+        // default, so the line after it never runs.
         Response.Redirect("AddPictures.aspx?" + "EventID=" + 0);
-        retValue = true;
-        return retValue;
+        return true;
     }
 
     public bool EditButtonClicked()
